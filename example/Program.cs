@@ -50,6 +50,13 @@ public class GameScene {
 		sharingTest = scripts.AddComponent<SharingTest>();
 	}
 
+	/// <summary>Runs frames until the briefing's 0.05 s delay has passed and the game is paused behind it.</summary>
+	public void RunPastBriefingDelay () {
+		for (int i = 0; i < 4; i++) {
+			Engine.Frame(0.02f);
+		}
+	}
+
 	static GameObject Inactive (GameObject gameObject) {
 		gameObject.SetActive(false);
 		return gameObject;
@@ -60,9 +67,7 @@ public static class Program {
 
 	public static void Main () {
 		GameScene scene = new GameScene();
-		for (int i = 0; i < 4; i++) {
-			Engine.Frame(0.02f);
-		}
+		scene.RunPastBriefingDelay();
 		Show(scene);
 
 		scene.storyManager.btnCloseStory();

@@ -12,9 +12,7 @@ public class GameSceneTests {
 		Preferences.Instance.MapSelect = map;
 		Preferences.Instance.PlayerID = helicopter;
 		GameScene scene = new GameScene();
-		for (int i = 0; i < 4; i++) {
-			Engine.Frame(0.02f);
-		}
+		scene.RunPastBriefingDelay();
 		return scene;
 	}
 
