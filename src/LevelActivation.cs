@@ -25,10 +25,10 @@ public class LevelActivation : MonoBehaviour {
 
 		// Level is 1-based: level 1 selects myContainers[0]. A level below 1 or above the list
 		// count throws at the final SetActive.
-		int i = Preferences.Instance.Level;
+		int level = Preferences.Instance.Level;
 
 	
-		switch(i){
+		switch(level){
 		
 		case 1:
 			myContainers[0].SetActive(false);
@@ -70,7 +70,7 @@ public class LevelActivation : MonoBehaviour {
 
 		// This runs after the switch, so the container for the level ends up active whatever the
 		// switch did.
-		myContainers[i-1].SetActive(true);
+		myContainers[level-1].SetActive(true);
 	
 	}
 	
