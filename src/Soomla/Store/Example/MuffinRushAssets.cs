@@ -12,11 +12,11 @@ namespace Soomla.Store.Example {
 		public const string LIFE_CURRENCY_ITEM_ID = "currency_life";
 
 		/**Balance pack id constant*/
-		public const string TWOHUNDBULLETS_PACK_PRODUCT_ID = "bullets_200";
 		/// <summary>
 		/// Each product id doubles as the pack's item id and its market product id, so it must
 		/// match the product registered with the app market exactly.
 		/// </summary>
+		public const string TWOHUNDBULLETS_PACK_PRODUCT_ID = "bullets_200";
 		public const string FOURHUNDBULLETS_PACK_PRODUCT_ID = "bullets_400";
 		public const string EIGHTHUNDBULLETS_PACK_PRODUCT_ID = "bullets_800";
 		public const string SIXTYMISSILES_PACK_PRODUCT_ID = "missiles_60";
@@ -33,10 +33,10 @@ namespace Soomla.Store.Example {
 		public const string CREAMCUP_ITEM_ID = "cream_cup";
 
 		/**Virtual Good constants*/
-		public const string NO_ADS_LIFETIME_PRODUCT_ID = "remove_ads";
 		/// <summary>
 		/// These are lifetime goods, owned once bought rather than counted up like the currencies.
 		/// </summary>
+		public const string NO_ADS_LIFETIME_PRODUCT_ID = "remove_ads";
 		public const string UNLOCK_HELI2_LIFETIME_PRODUCT_ID = "unlock_heli2";
 		public const string UNLOCK_HELI3_LIFETIME_PRODUCT_ID = "unlock_heli3";
 
@@ -45,16 +45,16 @@ namespace Soomla.Store.Example {
 
 		/** Virtual Currencies **/
 
+		/// <summary>
+		/// A pack credits whichever currency its currency item id names, so each pack's currency id
+		/// must match one of the three currencies returned by GetCurrencies.
+		/// </summary>
 		public static VirtualCurrency BULLETS_CURRENCY = new VirtualCurrency(
 			"Bullets",                               
 			"",
 			BULLETS_CURRENCY_ITEM_ID                      // item id
 		);
 
-		/// <summary>
-		/// A pack credits whichever currency its currency item id names, so each pack's currency id
-		/// must match one of the three currencies returned by GetCurrencies.
-		/// </summary>
 		public static VirtualCurrency MISSILES_CURRENCY = new VirtualCurrency(
 			"Missiles",
 			"",
